@@ -51,7 +51,7 @@ namespace Ugate3_100cisel.Tests
                 Cisla(form).Text = "";
                 Call(form, "NactiRamDoCisel");
 
-                string[] lines = Cisla(form).Lines.Select(l => l.TrimEnd('\0')).ToArray();
+                string[] lines = Cisla(form).Lines;
                 Assert.Equal(new[] { "123", "45678", "9" }, lines.Take(3));
                 Assert.All(lines.Skip(3).Take(97), l => Assert.Equal("", l));
             }
