@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -29,7 +28,7 @@ namespace Ugate3_100cisel.Tests
         [Fact]
         public void SaveLaysOutEntriesAsUsbRam()
         {
-            using (var form = new Form1())
+            using (Form1 form = new Form1())
             {
                 byte[] ram = Save(form, "123", "45678", "9");
 
@@ -45,7 +44,7 @@ namespace Ugate3_100cisel.Tests
         [Fact]
         public void LoadReadsSavedNumbersBack()
         {
-            using (var form = new Form1())
+            using (Form1 form = new Form1())
             {
                 Save(form, "123", "45678", "9");
                 Cisla(form).Text = "";
@@ -60,7 +59,7 @@ namespace Ugate3_100cisel.Tests
         [Fact]
         public void SaveKeepsEachEntryInsideItsSlot()
         {
-            using (var form = new Form1())
+            using (Form1 form = new Form1())
             {
                 byte[] ram = Save(form, Enumerable.Range(1, 120).Select(n => "12345678901234567890" + n).ToArray());
                 Assert.Equal("007: 123456789012345", Entry(ram, 0));
