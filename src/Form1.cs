@@ -30,11 +30,13 @@ namespace Ugate3_100cisel
          int         delka;
 
          hex_line_ascii = Encoding.UTF8.GetBytes(Data);
-         delka          = Data.Length;
+         delka          = hex_line_ascii.Length;
 
-         // Truncating keeps an entry inside its own 20-byte slot.
+         // Truncating keeps an entry inside its own 20-byte slot, without splitting a character.
          if (delka > MaxDelka)                         // neco je delsi
             delka = MaxDelka;                          // pouzij jen MaxDelka
+         while (delka < hex_line_ascii.Length && (hex_line_ascii[delka] & 0xC0) == 0x80)
+            delka--;                                   // nepul znak
          for (i=0;i<delka;i++)
           {
             UsbRamKonfigurace[Adresa+i]= hex_line_ascii[i];
@@ -50,7 +52,7 @@ namespace Ugate3_100cisel
           {
             T[i]    = UsbRamKonfigurace[Adresa+i];
           }
-         string Text = Encoding.Default.GetString(T);
+         string Text = Encoding.UTF8.GetString(T);
          return Text;
         }
 

@@ -46,13 +46,13 @@ namespace Ugate3_100cisel.Tests
         {
             using (Form1 form = new Form1())
             {
-                Save(form, "123", "45678", "9");
+                Save(form, "123", "45678", "9", "čeština");
                 Cisla(form).Text = "";
                 Call(form, "NactiRamDoCisel");
 
                 string[] lines = Cisla(form).Lines;
-                Assert.Equal(new[] { "123", "45678", "9" }, lines.Take(3));
-                Assert.All(lines.Skip(3).Take(97), l => Assert.Equal("", l));
+                Assert.Equal(new[] { "123", "45678", "9", "čeština" }, lines.Take(4));
+                Assert.All(lines.Skip(4).Take(96), l => Assert.Equal("", l));
             }
         }
 
@@ -65,6 +65,9 @@ namespace Ugate3_100cisel.Tests
                 Assert.Equal("007: 123456789012345", Entry(ram, 0));
                 Assert.Equal("106: 123456789012345", Entry(ram, 99));
                 Assert.All(ram.Skip(2000), b => Assert.Equal(0, b));
+
+                ram = Save(form, "žžžžžžžž");
+                Assert.Equal("007: žžžžžžž\0", Encoding.UTF8.GetString(ram, 0, 20));
 
                 ram = Save(form, "1", "", "7");
                 Assert.Equal(Padded("007: 1"), Entry(ram, 0));
