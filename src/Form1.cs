@@ -52,21 +52,18 @@ namespace Ugate3_100cisel
           {
             T[i]    = UsbRamKonfigurace[Adresa+i];
           }
-         string Text = Encoding.UTF8.GetString(T);
-         return Text;
+         return Encoding.UTF8.GetString(T);
         }
 
         //-------------------------------------------------------------
         void    NactiCislaDoRam    ()
         {
          int i;
-         int Velikost_USB_Ram;
 
          // smaz cele pole
-         Velikost_USB_Ram     = 2048;
          // Zeroing first pads shorter entries with zeros and clears bytes left from a previous
          // load.
-         for (i=0;i<Velikost_USB_Ram;i++)
+         for (i=0;i<UsbRamKonfigurace.Length;i++)
           {
             UsbRamKonfigurace[i] = 0;
           }
@@ -156,7 +153,7 @@ namespace Ugate3_100cisel
                    {
                     // Copying stops at end of file or at 2048 bytes; extra file bytes are ignored,
                     // and bytes past a shorter file keep their previous values.
-                    UsbRamKonfigurace[i] = (byte)Soubor.ReadByte();
+                    UsbRamKonfigurace[i] = Soubor.ReadByte();
                    }
 
                   Soubor.Close();           // zavri soubor
