@@ -26,33 +26,33 @@ namespace Ugate3_100cisel
         void VlozDoRam     (int Adresa, string Data, int MaxDelka)
         {
          int         i;
-         byte[]      hex_line_ascii;
+         byte[]      data_utf8;
          int         delka;
 
-         hex_line_ascii = Encoding.UTF8.GetBytes(Data);
-         delka          = hex_line_ascii.Length;
+         data_utf8 = Encoding.UTF8.GetBytes(Data);
+         delka     = data_utf8.Length;
 
          // Truncating keeps an entry inside its own 20-byte slot, without splitting a character.
          if (delka > MaxDelka)                         // neco je delsi
             delka = MaxDelka;                          // pouzij jen MaxDelka
-         while (delka < hex_line_ascii.Length && (hex_line_ascii[delka] & 0xC0) == 0x80)
+         while (delka < data_utf8.Length && (data_utf8[delka] & 0xC0) == 0x80)
             delka--;                                   // nepul znak
          for (i=0;i<delka;i++)
           {
-            UsbRamKonfigurace[Adresa+i]= hex_line_ascii[i];
+            UsbRamKonfigurace[Adresa+i]= data_utf8[i];
           }
         }
 
         //-------------------------------------------------------------
         String  NactiZRam     (int Adresa, int Delka)
         {
-         byte[] T = new byte[Delka];
+         byte[] data_utf8 = new byte[Delka];
 
          for (int i=0;i<Delka;i++)
           {
-            T[i]    = UsbRamKonfigurace[Adresa+i];
+            data_utf8[i] = UsbRamKonfigurace[Adresa+i];
           }
-         return Encoding.UTF8.GetString(T);
+         return Encoding.UTF8.GetString(data_utf8);
         }
 
         //-------------------------------------------------------------
